@@ -12,12 +12,14 @@ namespace Weltetor.Wildcat.User.Communication.Common.V1.Customers;
 
 /// <summary>
 /// Marks the interface as a service contract so it can be called remotely.
+/// Code-first gRPC contract served through protobuf-net.Grpc.
 /// </summary>
 [ServiceContract]
 public interface ICustomerService
 {
     /// <summary>
     /// Creates the asynchronous.
+    /// CallContext defaults so callers may omit it; it carries headers, deadline and cancellation.
     /// </summary>
     /// <param name="command">The command.</param>
     /// <param name="context">The context.</param>
