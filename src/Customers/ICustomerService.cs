@@ -18,7 +18,7 @@ namespace Weltetor.Wildcat.User.Communication.Common.V1.Customers;
 public interface ICustomerService
 {
     /// <summary>
-    /// Creates the asynchronous.
+    /// Creates the customer asynchronously.
     /// CallContext defaults so callers may omit it; it carries headers, deadline and cancellation.
     /// </summary>
     /// <param name="command">The command.</param>

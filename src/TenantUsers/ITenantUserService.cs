@@ -18,7 +18,7 @@ namespace Weltetor.Wildcat.User.Communication.Common.V1.TenantUsers;
 public interface ITenantUserService
 {
     /// <summary>
-    /// Creates the asynchronous.
+    /// Creates the tenant user asynchronously.
     /// </summary>
     /// <param name="command">The command.</param>
     /// <param name="context">The context.</param>
