@@ -21,7 +21,7 @@ public interface ICompanyService
     ValueTask<CreateCompanyCommandResponse> CreateCompanyAsync(CreateCompanyCommand command, CallContext context = default);
 
     /// <summary>
-    /// Adds the or update integration asynchronously.
+    /// Adds or updates the integration asynchronously.
     /// </summary>
     /// <param name="command">The command.</param>
     /// <param name="context">The context.</param>
